@@ -42,7 +42,7 @@ namespace EvmeVio.Editor.HTML2Editor
             set { mType = value; }
         }
     }
-    public class BlockBodyList : UniversalBlock, IVisitorInterface
+    public class BlockBodyList : BodyDeclaredBlock, IVisitorInterface
     {
         private BlockBodyListProperties mProp;
 

@@ -46,7 +46,7 @@ namespace EvmeVio.Editor.HTML2Editor
         }
     }
 
-    public class BlockBodyTable : UniversalBlock, IVisitorInterface
+    public class BlockBodyTable : BodyDeclaredBlock, IVisitorInterface
     {
         private BlockBodyTableProperties mprop;
         private List<BlockBodyTableRow> mRowList = new List<BlockBodyTableRow>();

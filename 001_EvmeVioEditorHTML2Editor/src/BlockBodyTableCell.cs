@@ -413,4 +413,48 @@ namespace EvmeVio.Editor.HTML2Editor
 
 
 
+
+    /// <summary>
+    /// A table cell (td): a caption and a column of blocks that starts with a placeholder.
+    /// </summary>
+    public class BlockBodyTableCell : BodyDeclaredBlock, IVisitorInterface
+    {
+        private SimpleProperties mProp = new SimpleProperties(null);
+
+        /// <summary>
+        /// Copy constructor: copies the attribute values only, without caption or content.
+        /// </summary>
+        public BlockBodyTableCell(BlockBodyTableCell oldCell)
+        {
+            this.properties = new SimpleProperties(oldCell.properties);
+        }
+
+        public BlockBodyTableCell()
+            : base()
+        {
+            this.HMembers.Children.Add(new LabelBlock(Resources.tableCellCaption));
+            this.VMembers.Children.Add(new BlockBodyDivEmpty());
+        }
+
+        public SimpleProperties properties
+        {
+            get { return mProp; }
+            set { mProp = value; }
+        }
+
+        protected override string StyleName()
+        {
+            return "bodyTd";
+        }
+
+        protected override string SelectedStyleName()
+        {
+            return "bodyTds";
+        }
+
+        public void AcceptVisitor(IVisitor Visitor)
+        {
+            Visitor.Visit(this);
+        }
+    }
 }

@@ -58,7 +58,7 @@ namespace EvmeVio.Editor.HTML2Editor
         }
     }
 
-    public class BlockBodyTableRow : UniversalBlock, IVisitorInterface
+    public class BlockBodyTableRow : BodyDeclaredBlock, IVisitorInterface
     {
         private BlockBodyTableRowProperties mProp;
 

@@ -356,9 +356,9 @@ namespace EvmeVio.Editor.HTML2Editor
                     {
 
 
-                        BlockBodyLink blockLink = new BlockBodyLink();
-                        blockLink.AcceptVisitor(this);
-                        ((BodyDeclaredBlock)Block).VMembers.Children.Add(blockLink);
+                        BlockBodyLink blockBodyLink = new BlockBodyLink();
+                        blockBodyLink.AcceptVisitor(this);
+                        ((BodyDeclaredBlock)Block).VMembers.Children.Add(blockBodyLink);
                     }
                     ((BodyDeclaredBlock)Block).VMembers.Children.Add(new BlockBodyDivEmpty());
                     IsAnchor = false;
@@ -444,15 +444,16 @@ namespace EvmeVio.Editor.HTML2Editor
                 case "table":
                     BlockBodyTable blockTable = new BlockBodyTable();
                     
-                    blockTable.AcceptVisitor(this);
-
                     // We need to avoid having the Caption as wrong element in child-collection.
+                    // It is read before the visit, which moves Child on to the table's content.
                     if (Child.HasChildNodes)
                         for (int i = 0; Child.ChildNodes.Count > i && i<2; i++ )
                             if (Child.ChildNodes[i].Name.Equals("caption"))
                             {
                                 blockTable.properties.Caption = Child.ChildNodes[i].InnerText;
                             }
+
+                    blockTable.AcceptVisitor(this);
 
                     ((BodyDeclaredBlock)Block).VMembers.Children.Add(blockTable);
                     ((BodyDeclaredBlock)Block).VMembers.Children.Add(new BlockBodyDivEmpty());

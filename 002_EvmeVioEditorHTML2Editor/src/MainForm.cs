@@ -35,8 +35,8 @@ namespace EvmeVio.Editor.HTML2Editor
 		private StringFactoryEmptyBlocks stringFactoryEmptyBlocks = new StringFactoryEmptyBlocks();
 
         //declare variables
-		private string fileFilterString0 = "*.htm *.xhtm *.xhtml *.txt *.css *.js *.jpg *.gif *.png *.bmp *.tga *.tiff *.tif *.pcx *.rar *.zip";
-		private string fileFilterString1 = "*.htm *.xhtm *.xhtml";
+		private string fileFilterString0 = "*.htm *.html *.xhtm *.xhtml *.txt *.css *.js *.jpg *.gif *.png *.bmp *.tga *.tiff *.tif *.pcx *.rar *.zip";
+		private string fileFilterString1 = "*.htm *.html *.xhtm *.xhtml";
 		private string fileFilterString2 = "*.css";
 		private string fileFilterString3 = "*.jpg *.gif *.png *.bmp *.tga *.tiff *.tif *.pcx";
 		private string fileFilterString4 = "*.*";
@@ -1112,6 +1112,7 @@ namespace EvmeVio.Editor.HTML2Editor
             comboBoxDateiFilter.Items.Add(Editor.HTML2Editor.Properties.Resources.comboboxFilterName2);
             comboBoxDateiFilter.Items.Add(Editor.HTML2Editor.Properties.Resources.comboboxFilterName3);
             comboBoxDateiFilter.Items.Add(Editor.HTML2Editor.Properties.Resources.comboboxFilterName4);
+            comboBoxDateiFilter.Items.Add(Editor.HTML2Editor.Properties.Resources.comboboxFilterName5);
 			// Index 0 selects the first filter, and createTree maps index 0 to fileFilterString0.
 			comboBoxDateiFilter.SelectedIndex = 0;
 			dontUpdateTree = false;
@@ -2529,8 +2530,10 @@ namespace EvmeVio.Editor.HTML2Editor
 			tp.Controls.Add(vw);
 			// Image 5 is the HTML icon in imageList1.
 			tp.ImageIndex = 5;
-			tabControl1.TabPages.Add(tp);
+			// The tab is registered before it is added, because adding it to an empty tab row
+			// already selects it, and the selection handlers look it up in tabList.
 			tabList.Add(tp, vw);
+			tabControl1.TabPages.Add(tp);
 			if (filename != null)
 			{
 				tabList.setFilename(tp, filename);
@@ -3398,9 +3401,9 @@ namespace EvmeVio.Editor.HTML2Editor
 				panelTreeviewButtons.Width = 234;
 				panelTreeviewButtons.Enabled = true;
 				panel1.Left = 267;
-				panel1.Width = panel1.Width - 222;
+				panel1.Width = panel1.Width - 232;
 				tabControl1.Left = 267;
-				tabControl1.Width = tabControl1.Width - 222;
+				tabControl1.Width = tabControl1.Width - 232;
 				toolsVisible = true;
 				buttonShowHideTools.Left = 249;
 				buttonShowHideTools.Text = "<";

@@ -1339,5 +1339,299 @@ namespace EvmeVio.Editor.HTML2Editor.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        internal static string CatAttribut {
+            get {
+                return ResourceManager.GetString("CatAttribut", resourceCulture);
+            }
+        }
+        
+        internal static string DescAttAlign {
+            get {
+                return ResourceManager.GetString("DescAttAlign", resourceCulture);
+            }
+        }
+        
+        internal static string DescAttAnchorId {
+            get {
+                return ResourceManager.GetString("DescAttAnchorId", resourceCulture);
+            }
+        }
+        
+        internal static string DescAttClass {
+            get {
+                return ResourceManager.GetString("DescAttClass", resourceCulture);
+            }
+        }
+        
+        internal static string DescAttCssPath {
+            get {
+                return ResourceManager.GetString("DescAttCssPath", resourceCulture);
+            }
+        }
+        
+        internal static string DescAttCssType {
+            get {
+                return ResourceManager.GetString("DescAttCssType", resourceCulture);
+            }
+        }
+        
+        internal static string DescAttHSize {
+            get {
+                return ResourceManager.GetString("DescAttHSize", resourceCulture);
+            }
+        }
+        
+        internal static string DescAttId {
+            get {
+                return ResourceManager.GetString("DescAttId", resourceCulture);
+            }
+        }
+        
+        internal static string DescAttImgAlt {
+            get {
+                return ResourceManager.GetString("DescAttImgAlt", resourceCulture);
+            }
+        }
+        
+        internal static string DescAttImgSrc {
+            get {
+                return ResourceManager.GetString("DescAttImgSrc", resourceCulture);
+            }
+        }
+        
+        internal static string DescAttLinkHref {
+            get {
+                return ResourceManager.GetString("DescAttLinkHref", resourceCulture);
+            }
+        }
+        
+        internal static string DescAttLinkText {
+            get {
+                return ResourceManager.GetString("DescAttLinkText", resourceCulture);
+            }
+        }
+        
+        internal static string DescAttListType {
+            get {
+                return ResourceManager.GetString("DescAttListType", resourceCulture);
+            }
+        }
+        
+        internal static string DescAttMetaRefreshSeconds {
+            get {
+                return ResourceManager.GetString("DescAttMetaRefreshSeconds", resourceCulture);
+            }
+        }
+        
+        internal static string DescAttMetaRefreshUrl {
+            get {
+                return ResourceManager.GetString("DescAttMetaRefreshUrl", resourceCulture);
+            }
+        }
+        
+        internal static string DescAttStyle {
+            get {
+                return ResourceManager.GetString("DescAttStyle", resourceCulture);
+            }
+        }
+        
+        internal static string DescAttTableBorder {
+            get {
+                return ResourceManager.GetString("DescAttTableBorder", resourceCulture);
+            }
+        }
+        
+        internal static string DescAttTableCaption {
+            get {
+                return ResourceManager.GetString("DescAttTableCaption", resourceCulture);
+            }
+        }
+        
+        internal static string DescAttTextAlign {
+            get {
+                return ResourceManager.GetString("DescAttTextAlign", resourceCulture);
+            }
+        }
+        
+        internal static string ItemDelete {
+            get {
+                return ResourceManager.GetString("ItemDelete", resourceCulture);
+            }
+        }
+        
+        internal static string ItemNewLine {
+            get {
+                return ResourceManager.GetString("ItemNewLine", resourceCulture);
+            }
+        }
+        
+        internal static string ItemNewSpan {
+            get {
+                return ResourceManager.GetString("ItemNewSpan", resourceCulture);
+            }
+        }
+        
+        internal static string TableDefaultBorder {
+            get {
+                return ResourceManager.GetString("TableDefaultBorder", resourceCulture);
+            }
+        }
+        
+        internal static string hBlockCaption {
+            get {
+                return ResourceManager.GetString("hBlockCaption", resourceCulture);
+            }
+        }
+        
+        internal static string listCation {
+            get {
+                return ResourceManager.GetString("listCation", resourceCulture);
+            }
+        }
+        
+        internal static string metaLanguageCaption {
+            get {
+                return ResourceManager.GetString("metaLanguageCaption", resourceCulture);
+            }
+        }
+        
+        internal static string tableCaption {
+            get {
+                return ResourceManager.GetString("tableCaption", resourceCulture);
+            }
+        }
+        
+        internal static string tableRowCaption {
+            get {
+                return ResourceManager.GetString("tableRowCaption", resourceCulture);
+            }
+        }
+        
+        internal static string tableCellCaption {
+            get {
+                return ResourceManager.GetString("tableCellCaption", resourceCulture);
+            }
+        }
+        
+        internal static string titleCaption {
+            get {
+                return ResourceManager.GetString("titleCaption", resourceCulture);
+            }
+        }
+        
+        internal static string cssCaption {
+            get {
+                return ResourceManager.GetString("cssCaption", resourceCulture);
+            }
+        }
+        
+        internal static string metaGeneratorCaption {
+            get {
+                return ResourceManager.GetString("metaGeneratorCaption", resourceCulture);
+            }
+        }
+        
+        internal static string metaContentCaption {
+            get {
+                return ResourceManager.GetString("metaContentCaption", resourceCulture);
+            }
+        }
+        
+        internal static string metaAuthorCaption {
+            get {
+                return ResourceManager.GetString("metaAuthorCaption", resourceCulture);
+            }
+        }
+        
+        internal static string metaRefreshCaption {
+            get {
+                return ResourceManager.GetString("metaRefreshCaption", resourceCulture);
+            }
+        }
+        
+        internal static string metaOrganisationCaption {
+            get {
+                return ResourceManager.GetString("metaOrganisationCaption", resourceCulture);
+            }
+        }
+        
+        internal static string metaKeywordsCaption {
+            get {
+                return ResourceManager.GetString("metaKeywordsCaption", resourceCulture);
+            }
+        }
+        
+        internal static string metaDescriptionCaption {
+            get {
+                return ResourceManager.GetString("metaDescriptionCaption", resourceCulture);
+            }
+        }
+        
+        internal static string divCaption {
+            get {
+                return ResourceManager.GetString("divCaption", resourceCulture);
+            }
+        }
+        
+        internal static string pCaption {
+            get {
+                return ResourceManager.GetString("pCaption", resourceCulture);
+            }
+        }
+        
+        internal static string commentCaption {
+            get {
+                return ResourceManager.GetString("commentCaption", resourceCulture);
+            }
+        }
+        
+        internal static string anchorCaption {
+            get {
+                return ResourceManager.GetString("anchorCaption", resourceCulture);
+            }
+        }
+        
+        internal static string linkCaption {
+            get {
+                return ResourceManager.GetString("linkCaption", resourceCulture);
+            }
+        }
+        
+        internal static string imgCaption {
+            get {
+                return ResourceManager.GetString("imgCaption", resourceCulture);
+            }
+        }
+        
+        internal static string hrCaption {
+            get {
+                return ResourceManager.GetString("hrCaption", resourceCulture);
+            }
+        }
+        
+        internal static string liCaption {
+            get {
+                return ResourceManager.GetString("liCaption", resourceCulture);
+            }
+        }
+        
+        internal static string textLineCaption {
+            get {
+                return ResourceManager.GetString("textLineCaption", resourceCulture);
+            }
+        }
+        
+        internal static string spanCaption {
+            get {
+                return ResourceManager.GetString("spanCaption", resourceCulture);
+            }
+        }
+        
+        internal static string brCaption {
+            get {
+                return ResourceManager.GetString("brCaption", resourceCulture);
+            }
+        }
     }
 }
