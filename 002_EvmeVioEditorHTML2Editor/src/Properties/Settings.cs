@@ -21,6 +21,20 @@ namespace EvmeVio.Editor.HTML2Editor.Properties
 			base.Save();
 		}
 
+		/// <summary>
+		/// Sets every setting back to its default and saves; Mono's own Reset keeps the stored
+		/// values.
+		/// </summary>
+		public new void Reset()
+		{
+			foreach (global::System.Configuration.SettingsProperty property in this.Properties)
+			{
+				this[property.Name] = global::System.ComponentModel.TypeDescriptor.GetConverter(property.PropertyType)
+					.ConvertFromInvariantString((string)property.DefaultValue);
+			}
+			this.Save();
+		}
+
 		[global::System.Configuration.UserScopedSettingAttribute()]
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		[global::System.Configuration.DefaultSettingValueAttribute("none")]
