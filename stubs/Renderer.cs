@@ -202,7 +202,7 @@ namespace EvmeVio.Canvas.Renderer
             if (block.CanGetFocus)
             {
                 control.BackColor = StyleTable.BackColorOf(((Block)block).GetStyleName(false), false);
-                control.Enter += delegate { if (mRoot != null && block.Root == mRoot) { mRoot.ActiveBlock = block; } };
+                control.GotFocus += delegate { if (mRoot != null && block.Root == mRoot) { mRoot.ActiveBlock = block; } };
                 control.KeyDown += delegate(object sender, KeyEventArgs e) { HandleKey(block, control, e); };
             }
             control.MouseDown += delegate(object sender, MouseEventArgs e) { Control_MouseDown(block, control, e); };
@@ -246,7 +246,7 @@ namespace EvmeVio.Canvas.Renderer
                     box.Width = Math.Max(60, Math.Min(600, TextRenderer.MeasureText(box.Text + "WW", box.Font).Width));
                 }
             };
-            box.Enter += delegate { box.Select(model.SelectionStart, model.SelectionLength); };
+            box.GotFocus += delegate { box.Select(model.SelectionStart, model.SelectionLength); };
             box.DoubleClick += delegate { ShowCompletion(block, box); };
             return box;
         }

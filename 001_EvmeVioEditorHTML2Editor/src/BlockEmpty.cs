@@ -26,9 +26,13 @@ namespace EvmeVio.Editor.HTML2Editor
         protected abstract List<KeyValuePair<string, Func<IBlock>>> OfferedBlocks();
 
         /// <summary>
-        /// The placeholder that follows an inserted block; null puts the block before this one.
+        /// The placeholder that follows an inserted block, one of the same kind; null puts the
+        /// block before this one.
         /// </summary>
-        protected abstract BlockEmpty CreateNext();
+        protected virtual BlockEmpty CreateNext()
+        {
+            return (BlockEmpty)Activator.CreateInstance(GetType());
+        }
 
         public string[] Offers()
         {
@@ -195,16 +199,6 @@ namespace EvmeVio.Editor.HTML2Editor
             return BodyBlocks();
         }
 
-        protected override BlockEmpty CreateNext()
-        {
-            return new BlockBodyEmpty();
-        }
-
-        protected override string StyleName()
-        {
-            return "bodyEmpty";
-        }
-
         public void AcceptVisitor(IVisitor Visitor)
         {
             Visitor.Visit(this);
@@ -219,16 +213,6 @@ namespace EvmeVio.Editor.HTML2Editor
         protected override List<KeyValuePair<string, Func<IBlock>>> OfferedBlocks()
         {
             return BodyBlocks();
-        }
-
-        protected override BlockEmpty CreateNext()
-        {
-            return new BlockBodyDivEmpty();
-        }
-
-        protected override string StyleName()
-        {
-            return "bodyDivEmpty";
         }
 
         public void AcceptVisitor(IVisitor Visitor)
@@ -247,16 +231,6 @@ namespace EvmeVio.Editor.HTML2Editor
             List<KeyValuePair<string, Func<IBlock>>> offers = InlineBlocks();
             offers.Insert(0, Offer(Resources.textLineCaption, "text", () => new MagicTextLine()));
             return offers;
-        }
-
-        protected override BlockEmpty CreateNext()
-        {
-            return new BlockBodyPEmpty();
-        }
-
-        protected override string StyleName()
-        {
-            return "bodyPEmpty";
         }
 
         public void AcceptVisitor(IVisitor Visitor)
@@ -278,16 +252,6 @@ namespace EvmeVio.Editor.HTML2Editor
             return offers;
         }
 
-        protected override BlockEmpty CreateNext()
-        {
-            return new BlockBodyTableEmpty();
-        }
-
-        protected override string StyleName()
-        {
-            return "bodyTableEmpty";
-        }
-
         public void AcceptVisitor(IVisitor Visitor)
         {
             Visitor.Visit(this);
@@ -307,16 +271,6 @@ namespace EvmeVio.Editor.HTML2Editor
             return offers;
         }
 
-        protected override BlockEmpty CreateNext()
-        {
-            return new BlockBodyTableRowEmpty();
-        }
-
-        protected override string StyleName()
-        {
-            return "bodyTrEmpty";
-        }
-
         public void AcceptVisitor(IVisitor Visitor)
         {
             Visitor.Visit(this);
@@ -333,16 +287,6 @@ namespace EvmeVio.Editor.HTML2Editor
             List<KeyValuePair<string, Func<IBlock>>> offers = new List<KeyValuePair<string, Func<IBlock>>>();
             offers.Add(Offer(Resources.liCaption, "li", () => new BlockBodyListSimpleLI()));
             return offers;
-        }
-
-        protected override BlockEmpty CreateNext()
-        {
-            return new BlockBodyListEmpty();
-        }
-
-        protected override string StyleName()
-        {
-            return "bodyListEmpty";
         }
 
         public void AcceptVisitor(IVisitor Visitor)

@@ -2584,6 +2584,9 @@ namespace EvmeVio.Editor.HTML2Editor
 			// tab.
 			proofRedoAndUndo();
 			tabList.Remove(page);
+			// The focus leaves the page first: Mono's tab control fails to remove the page that
+			// holds it.
+			tabControl1.Focus();
 			tabControl1.TabPages.Remove(page);
 
 			deleteLabelSyntaxText();
