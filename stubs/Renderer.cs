@@ -247,7 +247,6 @@ namespace EvmeVio.Canvas.Renderer
                 }
             };
             box.GotFocus += delegate { box.Select(model.SelectionStart, model.SelectionLength); };
-            box.DoubleClick += delegate { ShowCompletion(block, box); };
             return box;
         }
 
@@ -365,21 +364,15 @@ namespace EvmeVio.Canvas.Renderer
                 return;
             }
             control.Focus();
-            ScrollableControl host = control.TopLevelControl == null ? null : FindHost(control);
+            Control host = control.Parent;
+            while (host != null && !(host is EvmeVio.Editor.UI.ViewWindow))
+            {
+                host = host.Parent;
+            }
             if (ensureVisible && host != null)
             {
-                host.ScrollControlIntoView(control);
+                ((EvmeVio.Editor.UI.ViewWindow)host).EnsureVisible(control);
             }
-        }
-
-        private static ScrollableControl FindHost(Control control)
-        {
-            Control c = control.Parent;
-            while (c != null && !(c is EvmeVio.Editor.UI.ViewWindow))
-            {
-                c = c.Parent;
-            }
-            return c as ScrollableControl;
         }
     }
 }

@@ -49,6 +49,23 @@ namespace EvmeVio.Editor.UI
         }
 
         /// <summary>
+        /// Scrolls so that the control of a block is inside the visible area.
+        /// </summary>
+        internal void EnsureVisible(Control control)
+        {
+            int top = PointToClient(control.PointToScreen(Point.Empty)).Y;
+            int scroll = -AutoScrollPosition.Y;
+            if (top < 0)
+            {
+                AutoScrollPosition = new Point(-AutoScrollPosition.X, scroll + top - 10);
+            }
+            else if (top + control.Height > ClientSize.Height)
+            {
+                AutoScrollPosition = new Point(-AutoScrollPosition.X, scroll + top + control.Height - ClientSize.Height + 10);
+            }
+        }
+
+        /// <summary>
         /// Mouse buttons pressed on a block reach the window's own MouseDown and MouseUp, in the
         /// window's coordinates.
         /// </summary>
