@@ -83,6 +83,7 @@ namespace EvmeVio.Canvas.Renderer
         private readonly Dictionary<IBlock, Control> mControls = new Dictionary<IBlock, Control>();
         private readonly MouseForwardHandler mMouseForward;
         private RootBlock mRoot;
+        private IBlock mStyledActive;
         private bool mSyncing;
         private int mVersion;
 
@@ -103,6 +104,7 @@ namespace EvmeVio.Canvas.Renderer
                     mRoot.FocusRequested -= Root_FocusRequested;
                 }
                 mControls.Clear();
+                mStyledActive = null;
                 mRoot = value;
                 if (mRoot != null)
                 {
@@ -229,7 +231,7 @@ namespace EvmeVio.Canvas.Renderer
                 {
                     box.Text = model.Text;
                 }
-                box.Width = Math.Max(60, Math.Min(600, TextRenderer.MeasureText(model.Text + "WW", box.Font).Width));
+                FitWidth(box);
                 box.Select(model.SelectionStart, model.SelectionLength);
                 mSyncing = false;
             };
@@ -241,13 +243,29 @@ namespace EvmeVio.Canvas.Renderer
                 {
                     mSyncing = true;
                     block.SetTextByUser(box.Text);
-                    model.Select(box.SelectionStart, box.SelectionLength);
                     mSyncing = false;
-                    box.Width = Math.Max(60, Math.Min(600, TextRenderer.MeasureText(box.Text + "WW", box.Font).Width));
+                    TakeSelection(box, model);
+                    FitWidth(box);
                 }
             };
             box.GotFocus += delegate { box.Select(model.SelectionStart, model.SelectionLength); };
             return box;
+        }
+
+        private static void FitWidth(System.Windows.Forms.TextBox box)
+        {
+            box.Width = Math.Max(60, Math.Min(600, TextRenderer.MeasureText(box.Text + "WW", box.Font).Width));
+        }
+
+        /// <summary>
+        /// Hands the caret and selection of the control to the text box model, without showing
+        /// them back.
+        /// </summary>
+        private void TakeSelection(System.Windows.Forms.TextBox box, EvmeVio.Canvas.Controls.TextBox model)
+        {
+            mSyncing = true;
+            model.Select(box.SelectionStart, box.SelectionLength);
+            mSyncing = false;
         }
 
         private void Control_MouseDown(IBlock block, Control control, MouseEventArgs e)
@@ -287,9 +305,7 @@ namespace EvmeVio.Canvas.Renderer
             if (textBlock != null)
             {
                 EvmeVio.Canvas.Controls.TextBox model = textBlock.MyTextBox;
-                mSyncing = true;
-                model.Select(box.SelectionStart, box.SelectionLength);
-                mSyncing = false;
+                TakeSelection(box, model);
                 string text = model.Text;
                 int caret = model.CaretPosition;
                 IBlock active = mRoot.ActiveBlock;
@@ -328,9 +344,7 @@ namespace EvmeVio.Canvas.Renderer
             {
                 if (box != null)
                 {
-                    mSyncing = true;
-                    completionBlock.MyTextBox.Select(box.SelectionStart, box.SelectionLength);
-                    mSyncing = false;
+                    TakeSelection(box, completionBlock.MyTextBox);
                 }
                 CompletionPopup.Show(control, completionBlock.GetCompletionItems(), completionBlock.Completion);
             }
@@ -345,14 +359,22 @@ namespace EvmeVio.Canvas.Renderer
             }
         }
 
+        /// <summary>
+        /// Only the block that was active and the one that is now get their style again.
+        /// </summary>
         private void Root_ActiveBlockChanged(IBlock block)
         {
-            foreach (KeyValuePair<IBlock, Control> pair in mControls)
+            ShowStyle(mStyledActive, false);
+            ShowStyle(block, true);
+            mStyledActive = block;
+        }
+
+        private void ShowStyle(IBlock block, bool selected)
+        {
+            Control control = ControlOf(block);
+            if (control != null && block.CanGetFocus && !(control is System.Windows.Forms.TextBox))
             {
-                if (pair.Key.CanGetFocus && !(pair.Value is System.Windows.Forms.TextBox))
-                {
-                    pair.Value.BackColor = StyleTable.BackColorOf(((Block)pair.Key).GetStyleName(pair.Key == block), pair.Key == block);
-                }
+                control.BackColor = StyleTable.BackColorOf(((Block)block).GetStyleName(selected), selected);
             }
         }
 

@@ -68,9 +68,10 @@ namespace EvmeVio.Editor.HTML2Editor
             List<IBlock> focusable = new List<IBlock>();
             RootBlock.CollectFocusable(block, focusable);
             (focusable.Find(b => b is TextBoxBlock) ?? block).TrySetFocus(true);
-            if (root != null && block.GetType().GetProperty("properties") != null)
+            System.Reflection.PropertyInfo properties = block.GetType().GetProperty("properties");
+            if (root != null && properties != null)
             {
-                root.UpdatePropertyGrid(block.GetType().GetProperty("properties").GetValue(block, null));
+                root.UpdatePropertyGrid(properties.GetValue(block, null));
             }
         }
 

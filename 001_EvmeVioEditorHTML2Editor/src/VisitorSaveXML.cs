@@ -62,9 +62,13 @@ namespace EvmeVio.Editor.HTML2Editor.Visitor
             }
         }
 
-        private void WriteElement(string name, PropertyGenerale properties, UniversalBlock content)
+        private void WriteElement(string name, PropertyGenerale properties, UniversalBlock content, textalignEnum? align = null)
         {
             mWriter.WriteStartElement(name);
+            if (align != null)
+            {
+                mWriter.WriteAttributeString("align", align.ToString());
+            }
             WriteAttributes(properties);
             if (content != null)
             {
@@ -269,26 +273,12 @@ namespace EvmeVio.Editor.HTML2Editor.Visitor
 
         public void Visit(BlockBodyDiv Block)
         {
-            mWriter.WriteStartElement("div");
-            if (Block.properties.AlignMode != null)
-            {
-                mWriter.WriteAttributeString("align", Block.properties.AlignMode.ToString());
-            }
-            WriteAttributes(Block.properties);
-            VisitChildren(Block.VMembers);
-            mWriter.WriteFullEndElement();
+            WriteElement("div", Block.properties, Block, Block.properties.AlignMode);
         }
 
         public void Visit(BlockBodyP Block)
         {
-            mWriter.WriteStartElement("p");
-            if (Block.properties.TextAlignMode != null)
-            {
-                mWriter.WriteAttributeString("align", Block.properties.TextAlignMode.ToString());
-            }
-            WriteAttributes(Block.properties);
-            VisitChildren(Block.VMembers);
-            mWriter.WriteFullEndElement();
+            WriteElement("p", Block.properties, Block, Block.properties.TextAlignMode);
         }
 
         public void Visit(BlockBodyPEmpty Block)
