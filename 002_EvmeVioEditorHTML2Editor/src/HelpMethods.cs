@@ -220,6 +220,21 @@ namespace EvmeVio.Editor.HTML2Editor
 			return false;
 		}
 
+		// hands a file to the desktop's own program; Mono's shell-execute can't do it on Unix
+		public void openWithDesktop(string path)
+		{
+			if(Environment.OSVersion.Platform == PlatformID.Unix || Environment.OSVersion.Platform == PlatformID.MacOSX)
+			{
+				System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + path + "\"");
+				startInfo.UseShellExecute = false;
+				System.Diagnostics.Process.Start(startInfo);
+			}
+			else
+			{
+				System.Diagnostics.Process.Start(path);
+			}
+		}
+
 		// 0 = no, 1 = yes not exist, 2 = yes exist
 		public int isHtmlFile(string fname)
 		{

@@ -1783,7 +1783,7 @@ namespace EvmeVio.Editor.HTML2Editor
 			FileInfo cleanClassFile = new FileInfo("./hilfe/hilfe.html");
 			if (cleanClassFile.Exists)
 			{
-				System.Diagnostics.Process.Start(cleanClassFile.FullName.ToString());
+				helpMethods.openWithDesktop(cleanClassFile.FullName.ToString());
 			}
 			else
 			{
@@ -2478,7 +2478,7 @@ namespace EvmeVio.Editor.HTML2Editor
 							break;
 						case 0:
 							System.Diagnostics.Process another_process = new System.Diagnostics.Process();
-							System.Diagnostics.Process.Start(handover);
+							helpMethods.openWithDesktop(handover);
 							break;
 						case 2:
 							loadHtmlFromPath(handover);
