@@ -155,6 +155,11 @@ namespace EvmeVio.Editor.HTML2Editor.Tests
             // Only at the edges: inside a line the keys change nothing here.
             Press(TestHelper.Find<MagicTextLine>(p).Single(), 1, Keys.Back);
             Assert.Single(TestHelper.Find<MagicTextLine>(p));
+
+            // With a selection, Return drops the selected text between the two lines.
+            TestHelper.Find<MagicTextLine>(p).Single().MyTextBox.Select(2, 2);
+            TestHelper.Find<MagicTextLine>(p).Single().MyTextBox.RaiseKeyDown(null, new KeyEventArgs(Keys.Return));
+            Assert.Equal(new[] { "he", "o" }, TestHelper.Find<MagicTextLine>(p).Select(l => l.Text));
         }
 
         [Fact]

@@ -37,6 +37,39 @@ namespace EvmeVio.Editor.HTML2Editor.Tests
         }
 
         [Fact]
+        public void FileThatFailsToParseLeavesAnEmptyTabWithoutItsName()
+        {
+            string path = Path.Combine(TestHelper.TempFolder(), "broken.html");
+            File.WriteAllText(path, "<html><body><p>offen</body></html>");
+            using (Mainform form = new Mainform())
+            {
+                TestHelper.ConfirmNextMessage();
+                TestHelper.Open(form, path);
+
+                Assert.Equal(2, TestHelper.Tabs(form).TabCount);
+                Assert.Null(TabList(form).getFilename(TestHelper.Tabs(form).SelectedTab));
+            }
+        }
+
+        [Fact]
+        public void FileHeldOpenByAnotherProgramOpensFromDialogAndTree()
+        {
+            string path = TestHelper.SamplePage();
+            string second = Path.Combine(Path.GetDirectoryName(path), "second.html");
+            File.Copy(path, second);
+            using (new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.Read))
+            using (new FileStream(second, FileMode.Open, FileAccess.ReadWrite, FileShare.Read))
+            using (Mainform form = new Mainform())
+            {
+                TestHelper.Open(form, path);
+                TestHelper.Call(form, "loadHtmlFromPath", second);
+
+                Assert.Equal(3, TestHelper.Tabs(form).TabCount);
+                Assert.Equal(second, TabList(form).getFilename(TestHelper.Tabs(form).SelectedTab));
+            }
+        }
+
+        [Fact]
         public void TypingMarksTheTabChangedAndSavingWritesTheFileAndClearsIt()
         {
             string path = TestHelper.SamplePage();

@@ -51,10 +51,25 @@ namespace EvmeVio.Editor.HTML2Editor.Tests
         /// </summary>
         public static void Open(Mainform form, string path)
         {
-            using (FileStream file = new FileStream(path, FileMode.Open))
+            Field<OpenFileDialog>(form, "openFileDialog").FileName = path;
+            Call(form, "openHtmlFile");
+        }
+
+        /// <summary>
+        /// Presses OK on the next message box, once its modal loop runs.
+        /// </summary>
+        public static void ConfirmNextMessage()
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
             {
-                form.ReadProjectFile(file);
-            }
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    timer.Dispose();
+                    box.Close();
+                }
+            };
+            timer.Start();
         }
 
         /// <summary>

@@ -218,12 +218,12 @@ namespace EvmeVio.Editor.HTML2Editor
             string first = MyTextBox.Text.Substring(0, MyTextBox.CaretPosition);
             string second = MyTextBox.Text.Substring(MyTextBox.CaretPosition);
 
-            this.MyTextBox.SetTextWithoutSideEffects(first);
             if (this.MyTextBox.HasSelection)
             {
                 first = MyTextBox.Text.Substring(0, MyTextBox.SelectionStart);
                 second = MyTextBox.Text.Substring(MyTextBox.SelectionEnd);
             }
+            this.MyTextBox.SetTextWithoutSideEffects(first);
 
             MagicTextLine spanNext = new MagicTextLine(second);
             AppendBlocks(spanNext);

@@ -394,7 +394,7 @@ namespace EvmeVio.Editor.HTML2Editor
                     if (Block as BlockBodyTableCell != null)
                     {
                         ((BlockBodyTableCell)Block).VMembers.Children.Add(blockBr);
-                        ((BlockBodyTableCell)Block).VMembers.Children.Add(new BlockBodyEmpty());
+                        ((BlockBodyTableCell)Block).VMembers.Children.Add(new BlockBodyDivEmpty());
                     }
                     break;
 

@@ -1312,9 +1312,13 @@ namespace EvmeVio.Editor.HTML2Editor
 
 			restoreSession();
 			this.Show();
-			// The window is minimized before loadWindowPositions runs, which then sets Normal or
-			// Maximized from the settings. Any other saved state leaves it minimized.
-			WindowState = FormWindowState.Minimized;
+			// With saved window positions, the window is minimized before loadWindowPositions runs,
+			// which then sets Normal or Maximized from the settings. Any other saved state leaves
+			// it minimized.
+			if (mySettings.saveWindowPositions)
+			{
+				WindowState = FormWindowState.Minimized;
+			}
 			loadWindowPositions();
 			// Until this flag is set, filter changes do not rebuild the tree, and localization()
 			// may still rename the first tab.
@@ -1534,7 +1538,7 @@ namespace EvmeVio.Editor.HTML2Editor
 
 			if (codeForm.Visible)
 			{
-				generateCodeText();
+				generateCodeTextForced();
 			}
 		}
 
@@ -2206,8 +2210,9 @@ namespace EvmeVio.Editor.HTML2Editor
 				}
 				catch (Exception)
 				{
-					// A parse or load error only shows this message. The tab created above stays
-					// open.
+					// A parse or load error shows this message. The tab created above stays open,
+					// but forgets the file, so saving it asks for a name and never overwrites the file.
+					tabList.setFilename(tabControl1.SelectedTab, null);
 					MessageBox.Show(
                         Editor.HTML2Editor.Properties.Resources.mboxinvalidxhtmldoctext, 
                         Editor.HTML2Editor.Properties.Resources.mboxinvalidxhtmldoccaption,
@@ -2226,9 +2231,10 @@ namespace EvmeVio.Editor.HTML2Editor
 
 		private void openHtmlFile()
 		{
-			// FileMode.Open throws if the file is missing. The stream is closed once
+			// FileMode.Open throws if the file is missing. The file is only read, so a read-only
+			// file or one open in another program loads too. The stream is closed once
 			// ReadProjectFile returns.
-			using (FileStream file = new FileStream(openFileDialog.FileName, FileMode.Open))
+			using (FileStream file = new FileStream(openFileDialog.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 			{
 				ReadProjectFile(file);
 			}
@@ -2246,7 +2252,7 @@ namespace EvmeVio.Editor.HTML2Editor
 
 		private void loadHtmlFromPath(string path)
 		{
-			using (FileStream file = new FileStream(path, FileMode.Open))
+			using (FileStream file = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 			{
 				// Both dialogs start at the file just loaded the next time they open.
 				openFileDialog.FileName = path;
@@ -2274,7 +2280,14 @@ namespace EvmeVio.Editor.HTML2Editor
 				newDirNode.ImageIndex = 0;
 				newDirNode.SelectedImageIndex = 0;
 
-				treeNodeAddDir(d, newDirNode, fileFilters);
+				try
+				{
+					treeNodeAddDir(d, newDirNode, fileFilters);
+				}
+				catch (UnauthorizedAccessException)
+				{
+					// A folder the user may not read is listed without its contents.
+				}
 			}
 
 			// Each pattern is searched on its own. A file that matches two patterns would show up
