@@ -719,7 +719,7 @@ namespace EvmeVio.Editor.HTML2Editor
             }
 
             // The link text is the flattened text of all the link's descendants.
-            Block.properties.text = Child.InnerText.ToString();
+            Block.properties.text = Child.InnerText;
         }
 
         public void Visit(BlockBodyAnchor Block)

@@ -577,8 +577,8 @@ namespace EvmeVio.Editor.HTML2Editor
             this.comboBoxDateiFilter.Size = new System.Drawing.Size(114, 21);
             this.comboBoxDateiFilter.TabIndex = 3;
             this.comboBoxDateiFilter.SelectedIndexChanged += new System.EventHandler(this.comboBoxDateiFilter_SelectedIndexChanged);
-            this.comboBoxDateiFilter.MouseEnter += new System.EventHandler(this.comboBox1_MouseEnter);
-            this.comboBoxDateiFilter.MouseLeave += new System.EventHandler(this.comboBox1_MouseLeave);
+            this.comboBoxDateiFilter.MouseEnter += new System.EventHandler(this.comboBoxDateiFilter_MouseEnter);
+            this.comboBoxDateiFilter.MouseLeave += new System.EventHandler(this.comboBoxDateiFilter_MouseLeave);
             // 
             // imageList1
             // 
@@ -929,7 +929,7 @@ namespace EvmeVio.Editor.HTML2Editor
             this.Name = "Mainform";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Libra XHTML Editor";
-            this.Load += new System.EventHandler(this.Form3_Load);
+            this.Load += new System.EventHandler(this.Mainform_Load);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.statusStrip1.ResumeLayout(false);
@@ -1289,7 +1289,7 @@ namespace EvmeVio.Editor.HTML2Editor
 		/// checked. On failure the method returns before the session is restored or the window is
 		/// shown.
 		/// </summary>
-		private void Form3_Load(object sender, EventArgs e)
+		private void Mainform_Load(object sender, EventArgs e)
 		{
 			// The form stays hidden while the session is restored and tabs are opened. It is shown
 			// again once loading is done.
@@ -1685,7 +1685,7 @@ namespace EvmeVio.Editor.HTML2Editor
 			{
 				// This writes into the text box that has focus in the first root block created in
 				// the constructor, not in the selected tab.
-				EvmeVio.Canvas.Controls.TextBox tb = ((RootBlock)rootBlock).MyRootControl.FocusControl as EvmeVio.Canvas.Controls.TextBox;
+				EvmeVio.Canvas.Controls.TextBox tb = rootBlock.MyRootControl.FocusControl as EvmeVio.Canvas.Controls.TextBox;
 				if (tb != null)
 				{
 					// Example: pure red is inserted as "[ R:255 G:0 B:0 ]".
@@ -1784,15 +1784,15 @@ namespace EvmeVio.Editor.HTML2Editor
 		private void hilfeToolStripMenuItem1_Click(object sender, EventArgs e)
 		{
 			// The path is relative to the process working directory, not to the program folder.
-			FileInfo cleanClassFile = new FileInfo("./hilfe/hilfe.html");
-			if (cleanClassFile.Exists)
+			FileInfo helpFile = new FileInfo("./hilfe/hilfe.html");
+			if (helpFile.Exists)
 			{
-				helpMethods.openWithDesktop(cleanClassFile.FullName.ToString());
+				helpMethods.openWithDesktop(helpFile.FullName);
 			}
 			else
 			{
 				MessageBox.Show(Editor.HTML2Editor.Properties.Resources.mboxHelpFileNotFoundText + 
-								"\n\n[ " + cleanClassFile.FullName.ToString() + " ]",
+								"\n\n[ " + helpFile.FullName + " ]",
 								Editor.HTML2Editor.Properties.Resources.mboxHelpFileNotFoundCaption);
 			}
 			
@@ -1882,11 +1882,11 @@ namespace EvmeVio.Editor.HTML2Editor
 			toolStripStatusLabel.Text = text;
 		}
 
-		private void comboBox1_MouseEnter(object sender, EventArgs e)
+		private void comboBoxDateiFilter_MouseEnter(object sender, EventArgs e)
 		{
 			setHoverText(Editor.HTML2Editor.Properties.Resources.hoverDateiFilter);
 		}
-		private void comboBox1_MouseLeave(object sender, EventArgs e)
+		private void comboBoxDateiFilter_MouseLeave(object sender, EventArgs e)
 		{
 			setHoverText("");
 		}
@@ -2059,7 +2059,7 @@ namespace EvmeVio.Editor.HTML2Editor
 		#endregion hover texts
 
 		/// <summary>
-		/// Until startup has finished, filter changes do not rebuild the tree, because Form3_Load
+		/// Until startup has finished, filter changes do not rebuild the tree, because Mainform_Load
 		/// builds it once.
 		/// </summary>
 		private void comboBoxDateiFilter_SelectedIndexChanged(object sender, EventArgs e)
@@ -2191,7 +2191,7 @@ namespace EvmeVio.Editor.HTML2Editor
 				{
 					// The tab is created and selected before parsing, so the loader and all later
 					// lookups work on the new tab.
-					addNewTab(new FileInfo(file.Name.ToString()).Name, file.Name);
+					addNewTab(new FileInfo(file.Name).Name, file.Name);
 
 					XmlDocument xd = new XmlDocument();
 					// With no resolver, the parser does not fetch external DTDs or entities named
@@ -2204,7 +2204,7 @@ namespace EvmeVio.Editor.HTML2Editor
 					// undo, preview and gestures would not react.
 					this.registerRootblockEvents((HTML2RootBlock)tabList.GetViewWindow(tabControl1.SelectedTab).RootBlock);
 					this.RegisterViewWindow(tabList.GetViewWindow(tabControl1.SelectedTab));
-					addFilePathToRootBlock(file.Name.ToString(), (HTML2RootBlock)tabList.GetViewWindow(tabControl1.SelectedTab).RootBlock);
+					addFilePathToRootBlock(file.Name, (HTML2RootBlock)tabList.GetViewWindow(tabControl1.SelectedTab).RootBlock);
 
 					generatePreviewForced();
 				}
@@ -2407,10 +2407,7 @@ namespace EvmeVio.Editor.HTML2Editor
 					treeView.Nodes.Clear();
 				}
 
-				string fullName = dir.FullName.ToString();
-				// The full path is kept as it is, including any trailing backslash, for the node's
-				// Tag. Later code builds file names from this Tag.
-				string tempFullName = dir.FullName.ToString();
+				string fullName = dir.FullName;
 				if (fullName.EndsWith(@"\"))
 				{
 					fullName = fullName.Substring(0, fullName.Length - 1);
@@ -2421,7 +2418,9 @@ namespace EvmeVio.Editor.HTML2Editor
 
 				TreeNode parent = new TreeNode();
 				parent.Text = fullName;
-				parent.Tag = tempFullName;
+				// The full path is kept as it is, including any trailing backslash, for the node's
+				// Tag. Later code builds file names from this Tag.
+				parent.Tag = dir.FullName;
 
 				// The folder dialog opens at the tree's root the next time it is shown.
 				folderBrowserDialog1.SelectedPath = dir.FullName;
@@ -2490,7 +2489,6 @@ namespace EvmeVio.Editor.HTML2Editor
 
 							break;
 						case 0:
-							System.Diagnostics.Process another_process = new System.Diagnostics.Process();
 							helpMethods.openWithDesktop(handover);
 							break;
 						case 2:
@@ -2946,7 +2944,7 @@ namespace EvmeVio.Editor.HTML2Editor
                                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				mySettings.solutionPath = "none";
 				mySettings.Save();
-				// This flag makes Form3_Load stop and FormClosing skip the save prompts.
+				// This flag makes Mainform_Load stop and FormClosing skip the save prompts.
 				errorInSolutionPath = true;
 				Program.myfrmStart.Close();
 			}
@@ -2974,7 +2972,7 @@ namespace EvmeVio.Editor.HTML2Editor
 		{
 			if (tabList.Count > 0)
 			{
-				ViewWindow mView = (ViewWindow)tabList.GetViewWindow(tabControl1.SelectedTab);
+				ViewWindow mView = tabList.GetViewWindow(tabControl1.SelectedTab);
 				if (mView != null)
 				{
 					HTML2RootBlock root = mView.RootBlock as HTML2RootBlock;
@@ -3293,10 +3291,9 @@ namespace EvmeVio.Editor.HTML2Editor
 			// flag is cleared for the next call.
 			if (!SpanTextFound)
 			{
-				TextBoxBlock focusTextBoxBlock2 = focusblock as TextBoxBlock;
 				if (focusTextBoxBlock != null)
 				{
-					IBlock parent = focusTextBoxBlock2.Parent;
+					IBlock parent = focusTextBoxBlock.Parent;
 					propertyGrid1.SelectedObject = null;
 
 					BlockBodyHeadline focusBlockBodyHeadline2 = parent as BlockBodyHeadline;
